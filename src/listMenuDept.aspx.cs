@@ -30,8 +30,8 @@ public partial class MenuDeptSetting_listMenuDept : System.Web.UI.Page
     /// </summary>
     protected void connectDB()
     {
-        string DBServer = "";
-        string DBName = "";
+        string DBServer;
+        string DBName;
         DBServer = ConfigurationManager.AppSettings["DBServer"].ToString();
         DBName = ConfigurationManager.AppSettings["DBName"].ToString();
         conn = db.EstablishConnection(DBServer, DBName);
@@ -59,9 +59,9 @@ public partial class MenuDeptSetting_listMenuDept : System.Web.UI.Page
 
     protected string createTableMenuDept(int lang)
     {
-        List<ClsMenuDeptModel> listMenuDept = new List<ClsMenuDeptModel>();
-        List<ClsMenuGroupModel> listMenuGroup = new List<ClsMenuGroupModel>();
-        List<ClsProductLevelModel> listProductLevel = new List<ClsProductLevelModel>();
+        List<ClsMenuDeptModel> listMenuDept;
+        List<ClsMenuGroupModel> listMenuGroup;
+        List<ClsProductLevelModel> listProductLevel;
         // Zero for product level or group, and page 1, are the values used when the query string
         // leaves them out. A value present but not numeric makes Convert.ToInt32 throw.
         int pLevelID = 0, groupID = 0, page = 1;
@@ -88,14 +88,14 @@ public partial class MenuDeptSetting_listMenuDept : System.Web.UI.Page
 
     protected void callLanguageXml()
     {
-        String file_Name = null;
-        String path = null;
+        String file_Name;
+        String path;
         Int32 lang = Convert.ToInt32(Session["LangID"]);
         file_Name = "Language05.xml";
         path = Request.PhysicalApplicationPath;
         path += "\\Resources\\";
         path += file_Name;
-        List<Language_Data> LangValue = new List<Language_Data>();
+        List<Language_Data> LangValue;
         LangValue = pRoMiSeLanguage.pRoMiSeLanguage.ListLangInfo(40004, -1, -1, lang, path);
         Label1.Text = LangValue[0].Lang;
         // Fills txtLabel at indexes 0 to 7 from LangValue[1] to LangValue[8], so LangValue[0] goes
