@@ -99,7 +99,7 @@ public partial class MenuDeptSetting_listMenuDept : System.Web.UI.Page
         LangValue = pRoMiSeLanguage.pRoMiSeLanguage.ListLangInfo(40004, -1, -1, lang, path);
         Label1.Text = LangValue[0].Lang;
         // Fills txtLabel at indexes 0 to 7 from LangValue[1] to LangValue[8], so LangValue[0] goes
-        // to Label1 and the rest shift down by one. callLanguageXml must return at least nine
+        // to Label1 and the rest shift down by one. ListLangInfo must return at least nine
         // entries or indexing throws.
         txtLabel.Insert(0, LangValue[1].Lang);
         txtLabel.Insert(1, LangValue[2].Lang);
